@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace GtaModsManager
+{
+    public partial class App : Application
+    {
+    }
+}

@@ -1,0 +1,232 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Net;
+using System.IO.Compression;
+using System.Windows.Input;
+using System.Windows.Interop;
+using System.Drawing.Imaging;
+using System.Diagnostics;
+using Ookii.Dialogs.Wpf;
+using System.IO;
+using GtaModsManager.Properties;
+
+namespace GtaModsManager
+{
+    /// <summary>
+    /// Логика взаимодействия для MainWindow.xaml
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        public MainWindow()
+        {
+            InitializeComponent();
+
+            if (!CheckDem())
+            {
+                samptext.Text = "Загрузи и установи клиент\nдля комфортной игры в \nGTA San Andreas бесплатно!\n";
+            }
+
+
+
+        }
+
+
+
+        private void Button_Click(object sender, RoutedEventArgs e)
+        {
+            Application.Current.Shutdown();
+        }
+
+        /// <summary>
+        /// Проверка установленного GTA SA.
+        /// </summary>
+        /// <returns> Всегда возвращает ложь: проверка отключена</returns>
+        private bool CheckDem()
+        {
+            return false;
+        }
+
+        private void SampClick(object sender, RoutedEventArgs e)
+        {
+            if (CheckDem())
+            {
+                GetInstaller(sender, e);
+            }
+            else 
+            {
+                System.Diagnostics.Process.Start("https://redirect.example/gta/launcher");
+            }
+        }
+
+        void SaCrClick(object sender, RoutedEventArgs e)
+        {
+            if (CheckDem())
+            {
+                GetInstaller(sender, e);
+            }
+            else
+            {
+                System.Diagnostics.Process.Start("https://redirect.example/gta/launcher");
+            }
+        }
+        /// <summary>
+        /// Обработчик кнопки для установщиков SA:MP, CR:RP и RAGE MP.
+        /// Скачивает и запускает установщик в рабочем каталоге пользователя
+        /// </summary>
+        /// <param name="sender"> содержит объект kнопки по которой кликнул пользователь. Чтобы узнать какая была нажата кнопка, сверяем Name кнопки</param>
+        /// <param name="e"> Возвращает результаты события</param>
+        void GetInstaller(object sender, RoutedEventArgs e)
+        {
+            //скрываем надпись и показываем прогрессбар, блокируем кнопку, скачанный файл кидем в текущий каталог
+            logoText.Visibility = System.Windows.Visibility.Hidden;
+            progress.Value = 0;
+            progress.Visibility = System.Windows.Visibility.Visible;
+            ((Button)sender).IsEnabled = false;
+            string link = "";
+            string curr_path = Environment.CurrentDirectory;
+            string button_name = ((Button)sender).Name;
+            if (button_name.Equals("saCrButton")) {
+                link = "https://launcher.storage.nextrp.ru/releases/nextrp-launcher-d.exe";
+                curr_path = System.IO.Path.Combine(curr_path, "sa-cr.exe");
+            }
+
+            if (button_name.Equals("sampButton")) {
+                link = "https://arizona-download.react.group/desktop/program/AG-setup.exe";
+                curr_path = System.IO.Path.Combine(curr_path, "samp.exe");
+            }
+            if (button_name.Equals("rageButton")) {
+                link = "https://cdn.rage.mp/public/files/RAGEMultiplayer_Setup.exe";
+                curr_path = System.IO.Path.Combine(curr_path, "rage.exe");
+            }
+
+            WebClient client = new WebClient();
+            client.DownloadProgressChanged += Client_DownloadProgressChanged;
+            client.DownloadFileCompleted += (s, evt) =>
+            {
+                if (evt.Error != null || evt.Cancelled)
+                {
+                    progress.Visibility = System.Windows.Visibility.Hidden;
+                    logoText.Visibility = System.Windows.Visibility.Visible;
+                    ((Button)sender).IsEnabled = true;
+                    System.Windows.MessageBox.Show("Не удалось загрузить файл!", "Ошибка", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                    return;
+                }
+                Process.Start(curr_path);
+                progress.Visibility = System.Windows.Visibility.Hidden;
+                logoText.Visibility = System.Windows.Visibility.Visible;
+                ((Button)sender).IsEnabled = true;
+            };
+            client.DownloadFileAsync(new Uri(link), curr_path);
+        }
+        /// <summary>
+        /// Обработчик кнопки для установки различных модификаций графики. Выбираем
+        /// папку куда нужно закачать и распаковать архив, докачиваем архив и отправляем в выбранный каталог и разархивируем..
+        /// </summary>
+        /// <param name="sender"> содержит объект kнопки по которой кликнул пользователь. Чтобы узнать какая была нажата кнопка, сверяем Name кнопки</param>
+        /// <param name="e"> Возвращает результаты события</param>
+        void GetArchive(object sender, RoutedEventArgs e)
+        {
+            //выбираем куда распаковать
+            var dlg = new VistaFolderBrowserDialog
+            {
+                Description = "Выберите папку с игрой для установки мода",
+                UseDescriptionForTitle = true // This applies to the Vista style dialog only, not the old dialog.
+            };
+            //в случае отмены, выбрасыаем сообщение и отмена установки
+            if (dlg.ShowDialog() != true)
+            {
+                System.Windows.MessageBox.Show("Пожалуйста выберите папку с игрой!", "Ошибка", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                return;
+            }
+            var button_name = ((Button)sender).Name;
+            //скрываем надпись и показываем прогрессбар, блокируем кнопку, скачанный файл кидем в выранный каталог распаковки
+            logoText.Visibility = System.Windows.Visibility.Hidden;
+            progress.Value = 0;
+            progress.Visibility = System.Windows.Visibility.Visible;
+            ((Button)sender).IsEnabled = false;
+
+
+
+            string link = "";
+            string attach = "";
+            //определяем какая кнопка была нажата и в связи с этим формируем ссылку на архив
+
+            if (button_name.Equals("saReButton"))
+            {
+                link = "http://cdn.example/gta/gtasa/realistic-graphics-hd-sa.zip";
+                attach = @"sa-re.zip";
+
+            }
+            if (button_name.Equals("wiLiButton")) {
+                link = "http://cdn.example/gta/gta4/winter-liberty-v2-gta4.zip";
+                attach = @"wili.zip";
+            }
+            if (button_name.Equals("cr4Button")) {
+                link = "http://cdn.example/gta/gta4/criminal-russia-gta4.zip";
+                attach = @"cr4.zip";
+            }
+            if (button_name.Equals("faveButton")) {
+                link = "http://cdn.example/gta/gta4/faveenb-gta4.zip";
+                attach = @"fave.zip";
+            }
+            if (button_name.Equals("fiveCrButton")) {
+                link = "http://cdn.example/gta/gta5/criminal-russia-v-gta5.zip";
+                attach = @"fiveCr.zip";
+            }
+            if (button_name.Equals("trainerButton")) {
+                link = "http://cdn.example/gta/gta5/simple-trainer-99-gta5.zip";
+                attach = @"trainer.zip";
+            }
+
+
+
+            WebClient client = new WebClient();
+            client.DownloadProgressChanged += Client_DownloadProgressChanged;
+            client.DownloadFileCompleted += (s, evt) =>
+            {
+                if (evt.Error != null || evt.Cancelled)
+                {
+                    progress.Visibility = System.Windows.Visibility.Hidden;
+                    logoText.Visibility = System.Windows.Visibility.Visible;
+                    ((Button)sender).IsEnabled = true;
+                    System.Windows.MessageBox.Show("Не удалось загрузить файл!", "Ошибка", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                    return;
+                }
+                ZipFile.ExtractToDirectory(Path.Combine(dlg.SelectedPath, attach), dlg.SelectedPath);
+                logoText.Visibility = System.Windows.Visibility.Visible;
+                progress.Visibility = System.Windows.Visibility.Hidden;
+                ((Button)sender).IsEnabled = true;
+                System.Windows.MessageBox.Show("Модификация успешно установлена!", "Успех", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+            };
+  
+            client.DownloadFileAsync(new Uri(link), Path.Combine(dlg.SelectedPath, attach));
+        }
+        /// <summary>
+        /// Обработчик события по смене состояния в прогрессбаре, предназначенный для удобного отображения
+        /// состояния загрузки файла
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void Client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
+        {
+
+            this.Dispatcher.Invoke(() =>
+            {
+                double bytesIn = double.Parse(e.BytesReceived.ToString());
+                double totalBytes = double.Parse(e.TotalBytesToReceive.ToString());
+                double percentage = bytesIn / totalBytes * 100;
+                progress.Value = int.Parse(Math.Truncate(percentage).ToString());
+            });
+        }
+
+        private void Grid_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+
+            base.OnMouseLeftButtonDown(e);
+
+            //allow window dragging after click on it
+            this.DragMove();
+        }
+    }
+}
