@@ -10,6 +10,7 @@ using System.Diagnostics;
 using Ookii.Dialogs.Wpf;
 using System.IO;
 using GtaModsManager.Properties;
+using Microsoft.Win32;
 
 namespace GtaModsManager
 {
@@ -41,10 +42,14 @@ namespace GtaModsManager
         /// <summary>
         /// Проверка установленного GTA SA.
         /// </summary>
-        /// <returns> Всегда возвращает ложь: проверка отключена</returns>
+        /// <returns> Истина, если в реестре есть ключ установки GTA San Andreas, иначе ложь</returns>
         private bool CheckDem()
         {
-            return false;
+            using (var hklm = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32))
+            using (var key = hklm.OpenSubKey(@"SOFTWARE\Rockstar Games\GTA San Andreas\Installation"))
+            {
+                return key != null;
+            }
         }
 
         private void SampClick(object sender, RoutedEventArgs e)
