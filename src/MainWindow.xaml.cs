@@ -117,7 +117,14 @@ namespace GtaModsManager
                     System.Windows.MessageBox.Show("Не удалось загрузить файл!", "Ошибка", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                     return;
                 }
-                Process.Start(curr_path);
+                try
+                {
+                    Process.Start(curr_path);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    System.Windows.MessageBox.Show("Не удалось запустить установщик!", "Ошибка", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                }
                 progress.Visibility = System.Windows.Visibility.Hidden;
                 logoText.Visibility = System.Windows.Visibility.Visible;
                 ((Button)sender).IsEnabled = true;
@@ -190,6 +197,7 @@ namespace GtaModsManager
             client.DownloadProgressChanged += Client_DownloadProgressChanged;
             client.DownloadFileCompleted += (s, evt) =>
             {
+                client.Dispose();
                 if (evt.Error != null || evt.Cancelled)
                 {
                     progress.Visibility = System.Windows.Visibility.Hidden;
@@ -198,7 +206,20 @@ namespace GtaModsManager
                     System.Windows.MessageBox.Show("Не удалось загрузить файл!", "Ошибка", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                     return;
                 }
-                ZipFile.ExtractToDirectory(Path.Combine(dlg.SelectedPath, attach), dlg.SelectedPath);
+                //распаковываем с заменой файлов, которые уже есть в папке с игрой, не выходя за её пределы
+                string root = Path.GetFullPath(dlg.SelectedPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                using (ZipArchive archive = ZipFile.OpenRead(Path.Combine(dlg.SelectedPath, attach)))
+                {
+                    foreach (ZipArchiveEntry entry in archive.Entries)
+                    {
+                        string file = Path.GetFullPath(Path.Combine(root, entry.FullName));
+                        if (!file.StartsWith(root, StringComparison.OrdinalIgnoreCase))
+                            throw new IOException("Файл архива выходит за пределы папки: " + entry.FullName);
+                        Directory.CreateDirectory(Path.GetDirectoryName(file));
+                        if (entry.Name != "")
+                            entry.ExtractToFile(file, true);
+                    }
+                }
                 logoText.Visibility = System.Windows.Visibility.Visible;
                 progress.Visibility = System.Windows.Visibility.Hidden;
                 ((Button)sender).IsEnabled = true;
@@ -220,6 +241,8 @@ namespace GtaModsManager
             {
                 double bytesIn = double.Parse(e.BytesReceived.ToString());
                 double totalBytes = double.Parse(e.TotalBytesToReceive.ToString());
+                //сервер не сообщил размер файла, процент не посчитать
+                if (totalBytes <= 0) return;
                 double percentage = bytesIn / totalBytes * 100;
                 progress.Value = int.Parse(Math.Truncate(percentage).ToString());
             });
