@@ -23,7 +23,7 @@ namespace GtaModsManager
         {
             InitializeComponent();
 
-            if (!CheckDem())
+            if (!IsGtaSaInstalled())
             {
                 samptext.Text = "Загрузи и установи клиент\nдля комфортной игры в \nGTA San Andreas бесплатно!\n";
             }
@@ -43,7 +43,7 @@ namespace GtaModsManager
         /// Проверка установленного GTA SA.
         /// </summary>
         /// <returns> Истина, если в реестре есть ключ установки GTA San Andreas, иначе ложь</returns>
-        private bool CheckDem()
+        private bool IsGtaSaInstalled()
         {
             using (var hklm = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32))
             using (var key = hklm.OpenSubKey(@"SOFTWARE\Rockstar Games\GTA San Andreas\Installation"))
@@ -54,7 +54,7 @@ namespace GtaModsManager
 
         private void SampClick(object sender, RoutedEventArgs e)
         {
-            if (CheckDem())
+            if (IsGtaSaInstalled())
             {
                 GetInstaller(sender, e);
             }
@@ -66,7 +66,7 @@ namespace GtaModsManager
 
         void SaCrClick(object sender, RoutedEventArgs e)
         {
-            if (CheckDem())
+            if (IsGtaSaInstalled())
             {
                 GetInstaller(sender, e);
             }
