@@ -239,12 +239,12 @@ namespace GtaModsManager
 
             this.Dispatcher.Invoke(() =>
             {
-                double bytesIn = double.Parse(e.BytesReceived.ToString());
-                double totalBytes = double.Parse(e.TotalBytesToReceive.ToString());
+                double bytesIn = e.BytesReceived;
+                double totalBytes = e.TotalBytesToReceive;
                 //сервер не сообщил размер файла, процент не посчитать
                 if (totalBytes <= 0) return;
                 double percentage = bytesIn / totalBytes * 100;
-                progress.Value = int.Parse(Math.Truncate(percentage).ToString());
+                progress.Value = Math.Truncate(percentage);
             });
         }
 
